@@ -1,0 +1,52 @@
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.InteropServices;
+namespace CharGen;
+
+public class FeatListItem
+{
+    private FeatData featData;
+
+    private bool _canChose;
+
+    public FeatData feat
+    {
+        get { return featData; }
+        set { featData = value; }
+    }
+
+    public bool canChose
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get { return _canChose; }
+        [param: MarshalAs(UnmanagedType.U1)]
+        set { _canChose = value; }
+    }
+
+    public FeatListItem()
+    {
+    }
+
+    /// <summary>
+    /// Throws NullReferenceException when feat has not been set, since the default constructor
+    /// leaves featData null; the same holds for ToString.
+    /// </summary>
+    public string name => featData.GetName();
+
+    /// <summary>
+    /// Bound list controls show an item's ToString text, so entries display as the feat's name.
+    /// </summary>
+    public override string ToString()
+    {
+        return featData.GetName();
+    }
+
+}
+
+[DefaultMember("Item")]
+public class FeatCollection : BindingList<FeatListItem>
+{
+    public FeatCollection() : base()
+    {
+    }
+}
