@@ -148,6 +148,21 @@ namespace CharGen
         public readonly List<ClassData> m_skilledClasses = new List<ClassData>();
 
         /// <summary>
+        /// Reads "Name;Stat;Investment;Class, Class".
+        /// </summary>
+        public SkillData(String line)
+        {
+            Read(line, 4);
+        }
+
+        protected override void ReadFields(String[] fields)
+        {
+            m_statName = ReadStatName(fields[1]);
+            m_investment = (Investment)Enum.Parse(typeof(Investment), fields[2]);
+            m_skilledClassNames = ReadList(fields[3]);
+        }
+
+        /// <summary>
         /// Turns class names into ClassData references, so it must run after every class has been
         /// added. Names with no matching class are dropped without warning. The name lists are then
         /// cleared, so a second call adds nothing.
@@ -337,6 +352,37 @@ namespace CharGen
         public bool m_ftrFeat;
         public bool m_metaFeat;
 
+        /// <summary>
+        /// Reads "Name;Flags;Prerequisites;Stat mods;Skill mods;Effects;Description"; the
+        /// description keeps any further ';'.
+        /// </summary>
+        public FeatData(String line)
+        {
+            Read(line, 7);
+        }
+
+        protected override void ReadFields(String[] fields)
+        {
+            foreach (String flag in ReadWords(fields[1], -1))
+            {
+                if (flag == "Ftr")
+                    m_ftrFeat = true;
+                else if (flag == "Meta")
+                    m_metaFeat = true;
+                else if (flag == "Hidden")
+                    m_hidden = true;
+                else if (flag == "NotListed")
+                    m_notListed = true;
+                else
+                    throw new FormatException("Unknown flag: '" + flag + "'");
+            }
+            m_prereqs.AddRange(ReadList(fields[2]));
+            m_statMods = ReadStatMods(fields[3]);
+            m_skillMods = ReadSkillMods(fields[4]);
+            m_effects = ReadWords(fields[5], -1);
+            m_desc = fields[6];
+        }
+
         public static void Add(FeatData data)
         {
             s_feats.Add(data);
@@ -387,6 +433,21 @@ namespace CharGen
         public int[] m_statMods;
         public List<FeatData> m_feats = new List<FeatData>();
         public int m_bonusSkillPts = 0;
+
+        /// <summary>
+        /// Reads "Name;STR DEX CON INT WIS CHA modifiers;Bonus skill points;Feat, Feat".
+        /// </summary>
+        public RaceData(String line)
+        {
+            Read(line, 4);
+        }
+
+        protected override void ReadFields(String[] fields)
+        {
+            m_statMods = ReadInts(fields[1], 6);
+            m_bonusSkillPts = Convert.ToInt32(fields[2]);
+            m_feats.AddRange(ReadFeats(fields[3]));
+        }
 
         public static void Add(RaceData data)
         {
@@ -442,6 +503,45 @@ namespace CharGen
         public float m_babMult, m_fortStart, m_fortMult, m_rflxStart, m_rflxMult, m_willStart, m_willMult;
         public List<FeatData>[] m_feats;
 
+        // One entry a class level, up to the level cap of ten that Manager.AddLevel keeps.
+        const int ClassLevels = 10;
+
+        /// <summary>
+        /// Reads "Name;Hit points per level;Skill points per level;BaB per level;Fort start mult;
+        /// Rflx start mult;Will start mult;Spell stat;Spell points by class level;Spell levels;
+        /// Feats by class level", the last as ten '|' separated groups of feat names.
+        /// </summary>
+        public ClassData(String line)
+        {
+            Read(line, 11);
+        }
+
+        protected override void ReadFields(String[] fields)
+        {
+            m_healthPerLvl = Convert.ToInt32(fields[1]);
+            m_skillPerLvl = Convert.ToInt32(fields[2]);
+            m_babMult = ReadFloat(fields[3]);
+            String[] save = ReadWords(fields[4], 2);
+            m_fortStart = ReadFloat(save[0]);
+            m_fortMult = ReadFloat(save[1]);
+            save = ReadWords(fields[5], 2);
+            m_rflxStart = ReadFloat(save[0]);
+            m_rflxMult = ReadFloat(save[1]);
+            save = ReadWords(fields[6], 2);
+            m_willStart = ReadFloat(save[0]);
+            m_willMult = ReadFloat(save[1]);
+            // "NUL" marks a class without a spell stat; LevelInfo tests for it by name.
+            m_spellPtsMod = fields[7].Equals("NUL") ? fields[7] : ReadStatName(fields[7]);
+            m_spellPts = ReadInts(fields[8], ClassLevels);
+            m_spellLvlPoint = ReadInts(fields[9], 9);
+            String[] groups = fields[10].Split('|');
+            if (groups.Length != ClassLevels)
+                throw new FormatException("Expected " + ClassLevels + " feat groups: '" + fields[10] + "'");
+            m_feats = new List<FeatData>[ClassLevels];
+            for (int i = 0; i < ClassLevels; ++i)
+                m_feats[i] = ReadFeats(groups[i]);
+        }
+
         public static void Add(ClassData data)
         {
             s_classes.Add(data);
@@ -496,6 +596,32 @@ namespace CharGen
         public int m_raceLvl = 0;
         public ClassData m_class = null;
         public int m_classLvl = 0;
+
+        /// <summary>
+        /// Reads "Name;Race;Race level;Class;Class level;Replaces;Stat mods;Skill mods;Description";
+        /// an empty Race or Class allows any.
+        /// </summary>
+        public EnhancementData(String line)
+        {
+            Read(line, 9);
+        }
+
+        protected override void ReadFields(String[] fields)
+        {
+            // IsReplacementFor cuts the tier word after the last space off every name.
+            if (m_name.IndexOf(' ') < 0)
+                throw new FormatException("No tier word: '" + m_name + "'");
+            if (fields[1].Length != 0)
+                m_race = Find(RaceData.FindRaceData(fields[1]), fields[1]);
+            m_raceLvl = Convert.ToInt32(fields[2]);
+            if (fields[3].Length != 0)
+                m_class = Find(ClassData.FindClassData(fields[3]), fields[3]);
+            m_classLvl = Convert.ToInt32(fields[4]);
+            m_replaces.AddRange(ReadList(fields[5]));
+            m_statMods = ReadStatMods(fields[6]);
+            m_skillMods = ReadSkillMods(fields[7]);
+            m_desc = fields[8];
+        }
 
         public static void Add(EnhancementData data)
         {
