@@ -265,6 +265,163 @@ namespace CharGen
 
 
         /// <summary>
+        /// Calculates the stats, skill totals and skill maximums of this level from the previous level, then updates the next level so every later level follows.
+        /// It gives the same result however often it is called, and skips what needs the class on a level that has none yet.
+        /// </summary>
+        /// <param name="None"></param>
+        /// <returns>void</returns>
+        public void Update()
+        {
+            int i;
+            List<String> statNames = StatData.GetStatNames();
+
+            if (m_prev != null)
+            {
+                // Abilities and the running totals (health, spell points, BaB, saves) go on from the previous level
+                m_stats.CopyValuesFrom(m_prev.m_stats);
+                String ability = GetAbilityIncreased();
+                if (ability != null)
+                    AddToStat(ability, 1);
+
+                m_featSkillAdj.CopyValuesFrom(m_prev.m_featSkillAdj);
+                m_totalSkillIncrease.CopyValuesFrom(m_prev.m_totalSkillIncrease);
+            }
+            else
+            {
+                // The first level keeps the abilities the Manager wrote into it; all else starts from zero
+                for (i = 0; i < statNames.Count; ++i)
+                {
+                    if (Array.IndexOf(s_abilities, statNames[i]) < 0)
+                        m_stats.SetStatValue(statNames[i], 0);
+                }
+                m_featSkillAdj.Zero();
+                m_totalSkillIncrease.Zero();
+            }
+            // Skill points are the points to spend on this level, not a running total
+            m_stats.SetStatValue("SKPT", 0);
+
+            for (i = 0; i < m_skills.Length; ++i)
+                m_totalSkillIncrease.SetValue(m_skills[i], m_totalSkillIncrease.GetValue(m_skills[i]) + Convert.ToSingle(m_spinCtrls[i].Value));
+
+            if (m_class != null)
+            {
+                int classLvl = CalcClassLvl(m_class);
+                // The starting save bonuses come with the first level taken in a class
+                bool firstClassLvl = (classLvl == 1);
+
+                AddToStat("HLTH", m_class.m_healthPerLvl + m_stats.GetStatMod("CON"));
+
+                int spellPts = m_class.m_spellPts[classLvl - 1];
+                if (!m_class.m_spellPtsMod.Equals("NUL"))
+                    spellPts += m_stats.GetStatMod(m_class.m_spellPtsMod);
+                AddToStat("SPPT", spellPts);
+
+                AddToStat("BaB", m_class.m_babMult);
+                AddToStat("FORT", (firstClassLvl ? m_class.m_fortStart : 0) + m_class.m_fortMult);
+                AddToStat("RFLX", (firstClassLvl ? m_class.m_rflxStart : 0) + m_class.m_rflxMult);
+                AddToStat("WILL", (firstClassLvl ? m_class.m_willStart : 0) + m_class.m_willMult);
+
+                int skillPts = m_class.m_skillPerLvl + m_stats.GetStatMod("INT");
+                if (s_race != null)
+                    skillPts += s_race.m_bonusSkillPts;
+                skillPts = Math.Max(skillPts, 1);
+                // The first level of a character gets four times the points
+                if (m_prev == null)
+                    skillPts *= 4;
+                m_stats.SetStatValue("SKPT", skillPts);
+
+                // A skill may hold (level + 3) ranks, half that for a class that doesn't list it
+                for (i = 0; i < m_skills.Length; ++i)
+                    m_maxSkillIncrease.SetValue(m_skills[i], (m_levelNum + 3) * m_skills[i].GetIncrement(m_class.GetName()));
+            }
+
+            // The feats gained at this level add their bonuses, which later levels carry on
+            List<FeatData> feats = GetGainedFeats();
+            for (i = 0; i < feats.Count; ++i)
+            {
+                feats[i].AdjustStats(m_stats, m_levelNum);
+                feats[i].AdjustSkills(m_featSkillAdj);
+            }
+
+            if (m_next != null)
+                m_next.Update();
+        }
+
+
+        /// <summary>
+        /// Rebuilds the empty feat slots of this level: a general slot on the first level and every third level, and those that the class and race feats of this level open.
+        /// </summary>
+        /// <param name="None"></param>
+        /// <returns>void</returns>
+        public void CreateFeatSlots()
+        {
+            m_anyFeatSlots.Clear();
+            m_ftrFeatSlot = new FeatSlot();
+            m_metaFeatSlot = new FeatSlot();
+
+            int anySlots = ((m_levelNum == 1) || (m_levelNum % 3 == 0)) ? 1 : 0;
+
+            // The slots are empty now, so the feats gained are the class and race feats alone
+            List<FeatData> feats = GetGainedFeats();
+            for (int i = 0; i < feats.Count; ++i)
+            {
+                foreach (String effect in feats[i].m_effects)
+                {
+                    if (effect.Equals("FeatSlot"))
+                        ++anySlots;
+                    else if (effect.Equals("FtrFeatSlot"))
+                        m_ftrFeatSlot.m_exists = true;
+                    else if (effect.Equals("MetaFeatSlot"))
+                        m_metaFeatSlot.m_exists = true;
+                }
+            }
+
+            for (int i = 0; i < anySlots; ++i)
+            {
+                FeatSlot slot = new FeatSlot();
+                slot.m_exists = true;
+                m_anyFeatSlots.Add(slot);
+            }
+        }
+
+
+        /// <summary>
+        /// Drops each chosen enhancement that can no longer be chosen on this level, as after a change of class.
+        /// </summary>
+        /// <param name="None"></param>
+        /// <returns>void</returns>
+        public void ValidateEnhancements()
+        {
+            m_chosenEnhance.RemoveAll(enhance => !CanChoseEnhancement(enhance));
+        }
+
+
+        /// <summary>
+        /// The feats gained at this level: those in its filled slots, the class feats for its class level and, on the first level, the race feats.
+        /// </summary>
+        protected List<FeatData> GetGainedFeats()
+        {
+            List<FeatData> feats = new List<FeatData>();
+            foreach (String name in GetAllFeatNames())
+                feats.Add(FeatData.FindFeatData(name));
+
+            if (m_class != null)
+                feats.AddRange(m_class.m_feats[CalcClassLvl(m_class) - 1]);
+
+            if ((m_prev == null) && (s_race != null))
+                feats.AddRange(s_race.m_feats);
+
+            return feats;
+        }
+
+
+        void AddToStat(String name, float value)
+        {
+            m_stats.SetStatValue(name, m_stats.GetStatValue(name) + value);
+        }
+
+
+        /// <summary>
         /// Get the ability increased in this level.
         /// </summary>
         /// <param name="None"></param>
@@ -891,9 +1048,9 @@ namespace CharGen
                 }
 
 
-                // A skill with no points so far shows N/A unless its investment is Free, in which
+                // A skill with no points so far shows N/A unless it needs no investment, in which
                 // case it can be used untrained.
-                if ((total == 0) && (m_skills[i].m_investment != SkillData.Investment.Free))
+                if ((total == 0) && (m_skills[i].m_investment != SkillData.Investment.No))
                     m_textBoxes[i].Text = "N/A";
                 else
                 {
@@ -2140,6 +2297,9 @@ namespace CharGen
         public static ViewMode s_viewMode = ViewMode.ShowAll;
 
         public static RaceData s_race = null;
+
+        // The abilities a player raises, in the order of RaceData.m_statMods
+        protected static readonly String[] s_abilities = { "STR", "DEX", "CON", "INT", "WIS", "CHA" };
 
         // Dirty flag to determine if this level in particular.. is dirty
         protected bool m_isDirty;
