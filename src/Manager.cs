@@ -157,6 +157,85 @@ namespace CharGen
 
 
 		/// <summary>
+		/// The spinners show the scores with the race's modifiers, so each range moves from 8..18
+		/// plus the old modifier to 8..18 plus the new one, and each value moves with it so the
+		/// points spent stay the same.
+		/// </summary>
+		public void RaceChanged( )
+		{
+			const int minAbil = 8;
+
+			m_isDirty = true;
+			LevelInfo.s_race = RaceData.FindRaceData(m_view.raceCmb.SelectedItem.ToString());
+			m_view.initialClassCmb.Enabled = true;
+			NumericUpDown[] spins = GetAbilitySpins();
+			for (int i = 0; i < spins.Length; ++i)
+			{
+				spins[i].Enabled = true;
+				int shift = LevelInfo.s_race.m_statMods[i] + minAbil - (int) spins[i].Minimum;
+				// The bound the value moves towards goes first, so the value stays in range.
+				if (0 < shift)
+				{
+					spins[i].Maximum += shift;
+					spins[i].Value += shift;
+					spins[i].Minimum += shift;
+				}
+				else
+				{
+					spins[i].Minimum += shift;
+					spins[i].Value += shift;
+					spins[i].Maximum += shift;
+				}
+			}
+			// Race feats can open a feat slot on the first level.
+			if (null != m_firstLevelInfo && null != m_firstLevelInfo.GetClass())
+			{
+				m_firstLevelInfo.CreateFeatSlots();
+			}
+			InitialStatsChanged();
+		}
+
+		/// <summary>
+		/// Fills the Initial Stats tab from the spinners: each ability's modifier, the cost of
+		/// raising its base score (the value less the race modifier) and the points left to spend;
+		/// once the first level has a class, its health, spell and skill points, BaB and saves.
+		/// </summary>
+		public void UpdateCalculatedStats( )
+		{
+			const int minAbil = 8;
+			const int maxAbil = 18;
+
+			NumericUpDown[] spins = GetAbilitySpins();
+			TextBox[] modifiers = { m_view.strModifierText, m_view.dexModifierText, m_view.conModifierText, m_view.intModifierText, m_view.wisModifierText, m_view.chaModifierText };
+			TextBox[] increments = { m_view.strIncrementText, m_view.dexIncrementText, m_view.conIncrementText, m_view.intIncrementText, m_view.wisIncrementText, m_view.chaIncrementText };
+			int pointsLeft = s_statPoints;
+			for (int i = 0; i < spins.Length; ++i)
+			{
+				int value = Convert.ToInt32(spins[i].Value);
+				modifiers[i].Text = Convert.ToString(value / 2 - 5);
+				int baseScore = value - ((null != LevelInfo.s_race) ? LevelInfo.s_race.m_statMods[i] : 0);
+				// RaceChanged moves the spinners one at a time, and each move lands here before the
+				// others have followed; the last call sees them all in range.
+				baseScore = Math.Min(Math.Max(baseScore, minAbil), maxAbil);
+				increments[i].Text = (baseScore < maxAbil) ? Convert.ToString(s_pointCost[baseScore + 1 - minAbil] - s_pointCost[baseScore - minAbil]) : string.Empty;
+				pointsLeft -= s_pointCost[baseScore - minAbil];
+			}
+			m_view.statPtsLeftText.Text = Convert.ToString(pointsLeft);
+
+			if (null != m_firstLevelInfo && null != m_firstLevelInfo.GetClass())
+			{
+				StatData stats = m_firstLevelInfo.Stats();
+				m_view.healthText.Text = Convert.ToString(stats.GetStatValue("HLTH"));
+				m_view.spellPtsText.Text = Convert.ToString(stats.GetStatValue("SPPT"));
+				m_view.skillPtsText.Text = Convert.ToString(stats.GetStatValue("SKPT"));
+				m_view.fortText.Text = Convert.ToString((int) stats.GetStatValue("FORT"));
+				m_view.rflxText.Text = Convert.ToString((int) stats.GetStatValue("RFLX"));
+				m_view.willText.Text = Convert.ToString((int) stats.GetStatValue("WILL"));
+				m_view.babText.Text = Convert.ToString((int) stats.GetStatValue("BaB"));
+			}
+		}
+
+		/// <summary>
 		/// The order matters. Stats are pushed into the first level before Update and
 		/// CreateFeatSlots run. The progression table is rebuilt last because it revalidates the
 		/// feats of every level.
@@ -771,6 +850,14 @@ namespace CharGen
 		#endregion Public Methods
 		#region Private Methods
 
+		/// <summary>
+		/// In the order of RaceData.m_statMods: STR DEX CON INT WIS CHA.
+		/// </summary>
+		private NumericUpDown[] GetAbilitySpins( )
+		{
+			return new NumericUpDown[] { m_view.strSpin, m_view.dexSpin, m_view.conSpin, m_view.intSpin, m_view.wisSpin, m_view.chaSpin };
+		}
+
 		#endregion Private Methods
 		#region Data Members and Functions
 
@@ -828,6 +915,11 @@ namespace CharGen
 		/// number.
 		/// </summary>
 		protected static string s_version = "0.5";
+		/// <summary>
+		/// The points to buy the six base scores with, and what a base score of 8, 9 ... 18 costs.
+		/// </summary>
+		protected const int s_statPoints = 28;
+		protected static readonly int[] s_pointCost = { 0, 1, 2, 3, 4, 5, 6, 8, 10, 13, 16 };
 		protected MainForm m_view;		// the one and only GUI object
 		protected LevelInfo m_firstLevelInfo;
 		protected string m_fileName;
