@@ -348,8 +348,8 @@ namespace CharGen
 				// top out
 				if (10 <= newLvl.LevelNum())
 				{
-					// Ten is the cap here. InitialClassChanged and StartOver are the other places
-					// that set this button.
+					// Ten is the cap here. InitialClassChanged, StartOver and Open are the other
+					// places that set this button.
 					m_view.addLevelBtn.Enabled = false;
 				}
 				UpdateProgressionTable();
@@ -521,7 +521,6 @@ namespace CharGen
 			m_firstLevelInfo = new LevelInfo();
 			m_fileName = string.Empty;
 			m_view.Text = "DDO Character Generator";	// remove the [filename] from the title bar
-			m_isDirty = false;
 			LevelInfo.s_race = RaceData.FindRaceData("");
 			m_view.raceCmb.SelectedIndex = -1;
 			m_view.initialClassCmb.SelectedIndex = -1;
@@ -546,6 +545,9 @@ namespace CharGen
 			m_view.willText.Clear();
 			m_view.addLevelBtn.Enabled = false;
 			m_view.editLevelBtn.Enabled = false;
+			// Cleared last: resetting the spinners runs InitialStatsChanged, which marks the
+			// character dirty.
+			m_isDirty = false;
 		}
 
 		public void ResetProgressionTable( )
@@ -694,6 +696,7 @@ namespace CharGen
 							m_view.Text = "DDO Character Generator - [" + fileName + "]";
 							m_view.saveTemplateToolStripMenuItem.Enabled = true;
 							m_view.saveTemplateAsToolStripMenuItem.Enabled = true;
+							m_view.addLevelBtn.Enabled = (10 > lvlInfo.LevelNum());
 							break;	// no more levels, done reading
 						}
 						// have a line, check the format
