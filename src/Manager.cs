@@ -339,10 +339,10 @@ namespace CharGen
 				}
 				// create a new level
 				LevelInfo newLvl = new LevelInfo();
-				// immediately choose the last class
-				newLvl.SetClass( lvlInfo.GetClass() );
 				// attach the new level info
 				newLvl.AttachTo(lvlInfo);
+				// immediately choose the last class
+				newLvl.SetClass( lvlInfo.GetClass() );
 				// bring up the new level info
 				newLvl.DisplayDialog();
 				// top out

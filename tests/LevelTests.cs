@@ -74,6 +74,21 @@ namespace CharGen.Tests
         }
 
         [Fact]
+        public void FeatTakenOnAnEarlierLevelIsNotOfferedAgain()
+        {
+            App.Character("Human", "Fighter", s_fighter);
+            App.EditLevel(1, (lvl, dlg) => App.ChooseFeat(lvl, "Toughness"), DialogResult.OK);
+            App.AddLevel();
+            App.AddLevel();
+
+            foreach (int number in new[] { 2, 3 })
+            {
+                var offered = App.Dialog(App.Level(number)).featListItemBindingSource.Cast<FeatListItem>();
+                Assert.DoesNotContain("Toughness", offered.Select(item => item.feat.GetName()));
+            }
+        }
+
+        [Fact]
         public void FeatWithAnUnmetPrerequisiteIsNotChoosable()
         {
             App.Character("Human", "Fighter");

@@ -85,7 +85,6 @@ namespace CharGen.Tests
             Assert.True(App.Mgr.DoSave(saved));
 
             App.Mgr.StartOver();
-            Assert.False(App.Mgr.IsDirty());
             App.Mgr.Open(saved);
             Assert.False(App.Mgr.IsDirty());
             Assert.True(view.addLevelBtn.Enabled);
@@ -93,6 +92,34 @@ namespace CharGen.Tests
             Assert.True(App.Mgr.DoSave(again));
             Assert.Equal(File.ReadAllText(saved), File.ReadAllText(again));
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void NewCharacterAfterASaveStartsClean()
+        {
+            string file = Path.GetTempFileName();
+            MainForm view = Hero();
+            Assert.True(App.Mgr.DoSave(file));
+            App.Mgr.UpdateProgressionTable();
+
+            App.Click(view, "newTemplateToolStripMenuItem");
+            Assert.Equal(new[] { "", "", "28" }, new[] { view.raceCmb.Text, view.initialClassCmb.Text, view.statPtsLeftText.Text });
+            Assert.Empty(view.levellingList.Items);
+            Assert.False(App.Mgr.IsDirty());
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ClosingWithUnsavedChangesAsksAndCancelKeepsTheWindow()
+        {
+            MainForm view = Hero();
+            string prompt = null;
+            App.Answer<Form>(box => prompt = box.Text, DialogResult.Cancel);
+            view.Close();
+
+            Assert.Equal("Save Changes?", prompt);
+            Assert.True(view.Visible && App.Mgr.IsDirty());
+            Assert.Equal(new[] { "Toughness" }, App.Level(1).GetAllFeatNames());
         }
 
         [Fact]
