@@ -1531,8 +1531,9 @@ namespace CharGen
 
 			e.DrawBackground();
 			// Redraws can arrive for an index the binding source no longer holds while the list is
-			// being refilled, so such items get only a background.
-			if (e.Index < featListItemBindingSource.Count)
+			// being refilled, or index -1 when there is no item to draw, so such items get only a
+			// background.
+			if (e.Index >= 0 && e.Index < featListItemBindingSource.Count)
 			{
 				SolidBrush myBrush;
 				// Feats that cannot be chosen are drawn in gray, matching the disabled Add button
@@ -1548,6 +1549,7 @@ namespace CharGen
 				// Draw the current item text
 				e.Graphics.DrawString(featsList.Items[e.Index].ToString(), e.Font,
 					myBrush, e.Bounds, StringFormat.GenericDefault);
+				myBrush.Dispose();
 				// If the ListBox has focus, draw a focus rectangle around the selected item.
 				e.DrawFocusRectangle();
 			}
@@ -1585,10 +1587,10 @@ namespace CharGen
 				// Only names ending in a roman numeral get a "Replaces" line built from the name
 				// itself: the text after the last space is dropped and " xx" appended, so
 				// "Toughness II" gives "Toughness xx". The EndsWith tests also match any name
-				// ending in a plain capital I, V or X; a name with no space then makes LastIndexOf
-				// return -1 and Substring throw.
-				if (enhanceName.EndsWith("I") || enhanceName.EndsWith("II") || enhanceName.EndsWith("III") || enhanceName.EndsWith("IV") || enhanceName.EndsWith("V")
-					|| enhanceName.EndsWith("VI") || enhanceName.EndsWith("VII") || enhanceName.EndsWith("VIII") || enhanceName.EndsWith("IX") || enhanceName.EndsWith("X") )
+				// ending in a plain capital I, V or X; a name with no space has no numeral word to
+				// drop and gets no such line.
+				if (enhanceName.Contains(" ") && (enhanceName.EndsWith("I") || enhanceName.EndsWith("II") || enhanceName.EndsWith("III") || enhanceName.EndsWith("IV") || enhanceName.EndsWith("V")
+					|| enhanceName.EndsWith("VI") || enhanceName.EndsWith("VII") || enhanceName.EndsWith("VIII") || enhanceName.EndsWith("IX") || enhanceName.EndsWith("X")) )
 				{
 					builder.Append( enhanceName.Substring(0, enhanceName.LastIndexOf(' ')) );
 					builder.Append( " xx" );

@@ -1240,6 +1240,7 @@ namespace CharGen
                         m_ftrFeatSlot.m_feat = m_anyFeatSlots[i].m_feat;
                         m_ftrFeatSlot.m_filled = true;
                         m_anyFeatSlots[i].m_filled = false;
+                        break;
                     }
                 }
             }
@@ -1260,6 +1261,7 @@ namespace CharGen
                             m_metaFeatSlot.m_feat = m_anyFeatSlots[i].m_feat;
                             m_metaFeatSlot.m_filled = true;
                             m_anyFeatSlots[i].m_filled = false;
+                            break;
                         }
                     }
                 }

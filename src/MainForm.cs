@@ -182,8 +182,8 @@ namespace CharGen
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutDlg dlg = new AboutDlg();
-            dlg.ShowDialog();
+            using (AboutDlg dlg = new AboutDlg())
+                dlg.ShowDialog();
         }
 
         private void newTemplateToolStripMenuItem_Click(object sender, EventArgs e)

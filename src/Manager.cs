@@ -256,7 +256,11 @@ namespace CharGen
 			m_firstLevelInfo.CreateFeatSlots();
 			UpdateCalculatedStats(); // uses the first level info
 			UpdateProgressionTable();	// populates progression table (updating m_firstLevelInfo)
-			m_view.addLevelBtn.Enabled = true;
+			// The ten-level cap holds here as in AddLevel and Open.
+			LevelInfo lastLvl = m_firstLevelInfo;
+			while (null != lastLvl.Next())
+				lastLvl = lastLvl.Next();
+			m_view.addLevelBtn.Enabled = (10 > lastLvl.LevelNum());
 			m_view.saveTemplateToolStripMenuItem.Enabled = true;
 			m_view.saveTemplateAsToolStripMenuItem.Enabled = true;
 		}
@@ -580,7 +584,7 @@ namespace CharGen
 				}
 				// The version is the text after the six-character "DDOCG-" prefix, so "DDOCG-0.5"
 				// gives 0.5. It is handed to every LoadLevel call.
-				float version = Convert.ToSingle(firstLine.Substring(6));
+				float version = Convert.ToSingle(firstLine.Substring(6), System.Globalization.CultureInfo.InvariantCulture);
 				/// now read the race
 				while (true)
 				{

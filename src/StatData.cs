@@ -16,25 +16,25 @@ namespace CharGen
 
         public static void InitNames(String filename)
         {
-            // Only the first call loads names; later calls with another file are ignored. The
-            // reader is never disposed, so the file handle stays open until finalization.
+            // Only the first call loads names; later calls with another file are ignored.
             if (s_statNames.Count == 0)
             {
-                StreamReader Source = new StreamReader(filename);
-
-                String word = Source.ReadLine();
-                while (word != null)
+                using (StreamReader Source = new StreamReader(filename))
                 {
-                    word = word.Trim();
-                    // Blank lines and lines starting with '#' are skipped. The order of the
-                    // remaining lines fixes each stat's slot index.
-                    if (word.Length == 0 || word[0] == '#')
+                    String word = Source.ReadLine();
+                    while (word != null)
                     {
+                        word = word.Trim();
+                        // Blank lines and lines starting with '#' are skipped. The order of the
+                        // remaining lines fixes each stat's slot index.
+                        if (word.Length == 0 || word[0] == '#')
+                        {
+                            word = Source.ReadLine();
+                            continue;
+                        }
+                        s_statNames.Add(word);
                         word = Source.ReadLine();
-                        continue;
                     }
-                    s_statNames.Add(word);
-                    word = Source.ReadLine();
                 }
             }
         }
@@ -608,9 +608,6 @@ namespace CharGen
 
         protected override void ReadFields(String[] fields)
         {
-            // IsReplacementFor cuts the tier word after the last space off every name.
-            if (m_name.IndexOf(' ') < 0)
-                throw new FormatException("No tier word: '" + m_name + "'");
             if (fields[1].Length != 0)
                 m_race = Find(RaceData.FindRaceData(fields[1]), fields[1]);
             m_raceLvl = Convert.ToInt32(fields[2]);
@@ -665,12 +662,11 @@ namespace CharGen
 
             String name = data.m_name;
             // Takes everything before the last space, so "Name 2" and "Name 3" count as the same
-            // enhancement line. A name with no space makes LastIndexOf return -1 and Substring
-            // throws, for either enhancement.
-            String strippedName1 = name.Substring(0, name.LastIndexOf(' '));
+            // enhancement line. A name with no space is kept whole, for either enhancement.
+            String strippedName1 = name.LastIndexOf(' ') < 0 ? name : name.Substring(0, name.LastIndexOf(' '));
 
             name = m_name;
-            String strippedName2 = name.Substring(0, name.LastIndexOf(' '));
+            String strippedName2 = name.LastIndexOf(' ') < 0 ? name : name.Substring(0, name.LastIndexOf(' '));
 
             return strippedName1.Equals(strippedName2);
         }

@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CharGen;
 using Xunit;
@@ -71,6 +73,23 @@ namespace CharGen.Tests
             }, DialogResult.OK);
             Assert.Empty(App.Level(1).GetAllFeatNames());
             Assert.Equal("24", App.Row(view, 2, 2));
+
+            // Two fighter feats in general slots: one moves up to the freed fighter slot, the
+            // other stays where it was.
+            App.EditLevel(1, (lvl, dlg) =>
+            {
+                foreach (string feat in new[] { "Toughness", "Improved Initiative", "Power Attack" })
+                    App.ChooseFeat(lvl, feat);
+                dlg.chosenFeatsList.SelectedItem = "Toughness";
+                lvl.RemoveFeatButtonClicked();
+            }, DialogResult.OK);
+            Assert.Equal(new[] { "Improved Initiative", "Power Attack" }, App.Level(1).GetAllFeatNames());
+
+            // Windows asks an owner-drawn list with nothing to draw for item -1.
+            ListBox feats = App.Dialog(App.Level(1)).featsList;
+            using (Graphics g = feats.CreateGraphics())
+                typeof(ListBox).GetMethod("OnDrawItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(feats, new object[] { new DrawItemEventArgs(g, feats.Font, Rectangle.Empty, -1, DrawItemState.None) });
         }
 
         [Fact]
@@ -132,6 +151,20 @@ namespace CharGen.Tests
             App.AddLevel();
             App.ChooseEnhancement(App.Level(4), "Stalwart Defense I");
             Assert.Equal(new[] { "Stalwart Defense I" }, App.Level(4).GetChosenEnhancements().Select(e => e.GetName()));
+
+            // A one-word name ending in a capital X is offered and described like any other.
+            EnhancementData dex = new EnhancementData("DEX;;0;;0;;;;+1 Dexterity.");
+            EnhancementData.Add(dex);
+            try
+            {
+                App.Level(4).UpdateEnhancementsTab();
+                App.Dialog(App.Level(4)).enhanceList.SelectedItem = "DEX";
+                Assert.EndsWith("Replaces:  ", App.Dialog(App.Level(4)).enhanceDescText.Text);
+            }
+            finally
+            {
+                EnhancementData.GetAllEnhancements().Remove(dex);
+            }
         }
 
         [Fact]
