@@ -133,10 +133,10 @@ namespace CharGen
         { 
             // Walks backward until a level with no predecessor is reached; this is the first level
             // of the character.
-            LevelInfo http = this;
-            while (http.m_prev != null)
-                http = http.m_prev;
-            return http;
+            LevelInfo lvl = this;
+            while (lvl.m_prev != null)
+                lvl = lvl.m_prev;
+            return lvl;
         }
 
         /// <summary>
@@ -199,14 +199,14 @@ namespace CharGen
             // Counts this level and every earlier one whose class matches, so the result runs from
             // 1 up to m_levelNum when this level has that class, and is 0 for a class never taken.
             int classLevel = 0;
-            LevelInfo dat = this;
-            while (dat != null)
+            LevelInfo lvl = this;
+            while (lvl != null)
             {
                 // Classes are compared by reference, so the ClassData instances must be the shared
                 // ones returned by ClassData.FindClassData.
-                if (dat.m_class == classToMatch)
+                if (lvl.m_class == classToMatch)
                     ++classLevel;
-                dat = dat.m_prev;
+                lvl = lvl.m_prev;
             }
             return classLevel;
         }
@@ -237,13 +237,13 @@ namespace CharGen
                 CreateFeatSlots();
 
                 // Update the lists in the dialog
-                LevelInfo http = this;
+                LevelInfo lvl = this;
                 // Later levels are refreshed too: their available feats depend on class bonus
                 // feats and on feats chosen on earlier levels, both of which may change here.
-                while (http != null)
+                while (lvl != null)
                 {
-                    http.PopulateFeatsList();
-                    http = http.m_next;
+                    lvl.PopulateFeatsList();
+                    lvl = lvl.m_next;
                 }
 
                 // Update the skill controls in the dialog - the available skills have probably changed
@@ -1193,18 +1193,18 @@ namespace CharGen
             }
 
             // The master list of all feats this character has chosen
-            LevelInfo http = m_next;
-            while (http != null)
+            LevelInfo lvl = m_next;
+            while (lvl != null)
             {
-                http.EmptyFeatSlot(feat);
-                for (i = 0; i < http.m_dlg.featListItemBindingSource.Count; i++)
+                lvl.EmptyFeatSlot(feat);
+                for (i = 0; i < lvl.m_dlg.featListItemBindingSource.Count; i++)
                 {
-                    FeatListItem item = http.m_dlg.featListItemBindingSource[i] as FeatListItem;
+                    FeatListItem item = lvl.m_dlg.featListItemBindingSource[i] as FeatListItem;
                     if (item.feat == feat)
-                        http.m_dlg.featListItemBindingSource.RemoveAt(i);
+                        lvl.m_dlg.featListItemBindingSource.RemoveAt(i);
                 }
-                http.m_dlg.Invalidate();
-                http = http.m_next;
+                lvl.m_dlg.Invalidate();
+                lvl = lvl.m_next;
             }
 
             UpdateFeatsTab();
@@ -1220,7 +1220,7 @@ namespace CharGen
         public bool EmptyFeatSlot(FeatData feat)
         {
             int i;
-            LevelInfo http;
+            LevelInfo lvl;
             bool rval = false;
 
             // First, check if it's in the regular feat slot
@@ -1285,25 +1285,25 @@ namespace CharGen
                 return rval;
 
             // Re-validate all the chosen feats on subsequent levels
-            http = this;
-            while (http != null)
+            lvl = this;
+            while (lvl != null)
             {
                 try
                 {
-                    FeatSlot checkFeat = http.m_ftrFeatSlot;
-                    if (checkFeat.m_exists && checkFeat.m_filled && !http.AllPrerequisitesMet(checkFeat.m_feat))
-                        http.EmptyFeatSlot(http.m_ftrFeatSlot.m_feat);
+                    FeatSlot checkFeat = lvl.m_ftrFeatSlot;
+                    if (checkFeat.m_exists && checkFeat.m_filled && !lvl.AllPrerequisitesMet(checkFeat.m_feat))
+                        lvl.EmptyFeatSlot(lvl.m_ftrFeatSlot.m_feat);
 
-                    FeatSlot checkMetaFeat = http.m_metaFeatSlot;
-                    if (checkMetaFeat.m_exists && checkMetaFeat.m_filled && !http.AllPrerequisitesMet(checkMetaFeat.m_feat))
-                        http.EmptyFeatSlot(http.m_metaFeatSlot.m_feat);
+                    FeatSlot checkMetaFeat = lvl.m_metaFeatSlot;
+                    if (checkMetaFeat.m_exists && checkMetaFeat.m_filled && !lvl.AllPrerequisitesMet(checkMetaFeat.m_feat))
+                        lvl.EmptyFeatSlot(lvl.m_metaFeatSlot.m_feat);
 
-                    for (i = 0; i < http.m_anyFeatSlots.Count; ++i)
+                    for (i = 0; i < lvl.m_anyFeatSlots.Count; ++i)
                     {
-                        if (http.m_anyFeatSlots[i].m_exists && http.m_anyFeatSlots[i].m_filled
-                            && !http.AllPrerequisitesMet(http.m_anyFeatSlots[i].m_feat))
+                        if (lvl.m_anyFeatSlots[i].m_exists && lvl.m_anyFeatSlots[i].m_filled
+                            && !lvl.AllPrerequisitesMet(lvl.m_anyFeatSlots[i].m_feat))
                         {
-                            http.EmptyFeatSlot(http.m_anyFeatSlots[i].m_feat);
+                            lvl.EmptyFeatSlot(lvl.m_anyFeatSlots[i].m_feat);
                         }
                     }
                 }
@@ -1319,20 +1319,20 @@ namespace CharGen
                     FeatListItem item = new FeatListItem();
                     item.feat = feat;
                     item.canChose = true;
-                    for (i = 0; i < http.m_dlg.featListItemBindingSource.Count; i++)
+                    for (i = 0; i < lvl.m_dlg.featListItemBindingSource.Count; i++)
                     {
-                        FeatListItem checkFeat = http.m_dlg.featListItemBindingSource[i] as FeatListItem;
+                        FeatListItem checkFeat = lvl.m_dlg.featListItemBindingSource[i] as FeatListItem;
                         if (checkFeat.feat.GetName().CompareTo(item.feat.GetName()) > 0)
                         {
-                            http.m_dlg.featListItemBindingSource.Insert(i, item);
+                            lvl.m_dlg.featListItemBindingSource.Insert(i, item);
                             break;
                         }
                     }
                     // When no later name was found the loop ran to the end, so the feat goes last.
-                    if (i >= http.m_dlg.featListItemBindingSource.Count)
-                        http.m_dlg.featListItemBindingSource.Add(item);
+                    if (i >= lvl.m_dlg.featListItemBindingSource.Count)
+                        lvl.m_dlg.featListItemBindingSource.Add(item);
                 }
-                http = http.m_next;
+                lvl = lvl.m_next;
             }
 
             UpdateFeatsTab();
@@ -1348,27 +1348,27 @@ namespace CharGen
         public void RevalidateAllFeats()
         {
             // Starts at this level and walks forward; earlier levels are not checked.
-            LevelInfo http = this;
-            while (http != null)
+            LevelInfo lvl = this;
+            while (lvl != null)
             {
                 int i;
 
                 try
                 {
-                    FeatSlot checkFeat = http.m_ftrFeatSlot;
-                    if (checkFeat.m_exists && checkFeat.m_filled && !http.AllPrerequisitesMet(checkFeat.m_feat))
-                        http.EmptyFeatSlot(http.m_ftrFeatSlot.m_feat);
+                    FeatSlot checkFeat = lvl.m_ftrFeatSlot;
+                    if (checkFeat.m_exists && checkFeat.m_filled && !lvl.AllPrerequisitesMet(checkFeat.m_feat))
+                        lvl.EmptyFeatSlot(lvl.m_ftrFeatSlot.m_feat);
 
-                    FeatSlot checkMetaFeat = http.m_metaFeatSlot;
-                    if (checkMetaFeat.m_exists && checkMetaFeat.m_filled && !http.AllPrerequisitesMet(checkMetaFeat.m_feat))
-                        http.EmptyFeatSlot(http.m_metaFeatSlot.m_feat);
+                    FeatSlot checkMetaFeat = lvl.m_metaFeatSlot;
+                    if (checkMetaFeat.m_exists && checkMetaFeat.m_filled && !lvl.AllPrerequisitesMet(checkMetaFeat.m_feat))
+                        lvl.EmptyFeatSlot(lvl.m_metaFeatSlot.m_feat);
 
-                    for (i = 0; i < http.m_anyFeatSlots.Count; ++i)
+                    for (i = 0; i < lvl.m_anyFeatSlots.Count; ++i)
                     {
-                        if (http.m_anyFeatSlots[i].m_exists && http.m_anyFeatSlots[i].m_filled
-                            && !http.AllPrerequisitesMet(http.m_anyFeatSlots[i].m_feat))
+                        if (lvl.m_anyFeatSlots[i].m_exists && lvl.m_anyFeatSlots[i].m_filled
+                            && !lvl.AllPrerequisitesMet(lvl.m_anyFeatSlots[i].m_feat))
                         {
-                            http.EmptyFeatSlot(http.m_anyFeatSlots[i].m_feat);
+                            lvl.EmptyFeatSlot(lvl.m_anyFeatSlots[i].m_feat);
                         }
                     }
                 }
@@ -1379,7 +1379,7 @@ namespace CharGen
                     Manager.GetInstance().Exit();
                 }
 
-                http = http.m_next;
+                lvl = lvl.m_next;
             }
         }
 
@@ -1427,30 +1427,30 @@ namespace CharGen
         public bool CanChoseFeat(FeatData feat)
         {
             int i;
-            LevelInfo http;
+            LevelInfo lvl;
 
             // First, if the character has had a level in a previous pointed to by this level, the feat cannot be chosen if it has been chosen before
             {
                 // Unlike PopulateFeatsList, this level's own slots are checked too, so a feat
                 // already chosen here is not choosable again.
-                http = this;
-                while (http != null)
+                lvl = this;
+                while (lvl != null)
                 {
-                    FeatSlot checkFtr = http.m_ftrFeatSlot;
+                    FeatSlot checkFtr = lvl.m_ftrFeatSlot;
                     if (checkFtr.m_feat == feat && checkFtr.m_exists && checkFtr.m_filled)
                         return false;
 
-                    FeatSlot checkMeta = http.m_metaFeatSlot;
+                    FeatSlot checkMeta = lvl.m_metaFeatSlot;
                     if (checkMeta.m_feat == feat && checkMeta.m_exists && checkMeta.m_filled)
                         return false;
 
-                    for (i = 0; i < http.m_anyFeatSlots.Count; ++i)
+                    for (i = 0; i < lvl.m_anyFeatSlots.Count; ++i)
                     {
-                        if (http.m_anyFeatSlots[i].m_feat == feat && http.m_anyFeatSlots[i].m_exists && http.m_anyFeatSlots[i].m_filled)
+                        if (lvl.m_anyFeatSlots[i].m_feat == feat && lvl.m_anyFeatSlots[i].m_exists && lvl.m_anyFeatSlots[i].m_filled)
                             return false;
                     }
 
-                    http = http.m_prev;
+                    lvl = lvl.m_prev;
                 }
             }
 
@@ -1461,14 +1461,14 @@ namespace CharGen
                 {
                     ClassData matchClass = myClass;
                     int classReps = 0;
-                    http = this;
+                    lvl = this;
 
-                    while (http != null)
+                    while (lvl != null)
                     {
-                        if (http.m_class == matchClass)
+                        if (lvl.m_class == matchClass)
                             ++classReps;
 
-                        http = http.m_prev;
+                        lvl = lvl.m_prev;
                     }
 
                     // A feat granted by the class at this class level cannot also be chosen;
@@ -1635,21 +1635,21 @@ namespace CharGen
                     // Check for spell level prereq
                     int spellLvl = Convert.ToInt32(tokens[1]);
                     bool spellMet = false;
-                    LevelInfo http = this;
-                    while ((http != null) && !spellMet)
+                    LevelInfo lvl = this;
+                    while ((lvl != null) && !spellMet)
                     {
                         // Classes whose casting stat is "NUL" never meet a spell level
                         // prerequisite.
-                        if (!http.m_class.m_spellPtsMod.Equals("NUL"))
+                        if (!lvl.m_class.m_spellPtsMod.Equals("NUL"))
                         {
-                            ClassData curClass = http.m_class;
+                            ClassData curClass = lvl.m_class;
                             // Spell level N needs the class level listed for that spell level and
                             // a casting stat of at least 10 + N.
-                            if ((http.CalcClassLvl(curClass) >= curClass.m_spellLvlPoint[spellLvl - 1])
-                                && (http.m_stats.GetStatValue(curClass.m_spellPtsMod) >= (spellLvl + 10)))
+                            if ((lvl.CalcClassLvl(curClass) >= curClass.m_spellLvlPoint[spellLvl - 1])
+                                && (lvl.m_stats.GetStatValue(curClass.m_spellPtsMod) >= (spellLvl + 10)))
                                 spellMet = true;
                         }
-                        http = http.m_prev;
+                        lvl = lvl.m_prev;
                     }
                     if (!spellMet)
                         return false;
@@ -2011,10 +2011,10 @@ namespace CharGen
                 return false;
 
             // Check for a matching class and level
-            ClassData dat = data.m_class;
-            if (dat != null)
+            ClassData classData = data.m_class;
+            if (classData != null)
             {
-                int classLevel = CalcClassLvl(dat);
+                int classLevel = CalcClassLvl(classData);
                 // A class enhancement needs at least one level in that class and a class level no
                 // lower than it specifies.
                 if (classLevel == 0)
