@@ -455,8 +455,7 @@ namespace CharGen
                 return DialogResult.Cancel;
 
             // Save the data on the skills they've spent points on
-            int len = m_spinCtrls.Length;
-            float[] oldValue = new float[len];
+            float[] oldValue = new float[m_spinCtrls.Length];
             for (k = 0; k < m_spinCtrls.Length; k++)
                 oldValue[k] = Convert.ToSingle(m_spinCtrls[k].Value);
 
@@ -509,8 +508,7 @@ namespace CharGen
                 {
                     for (k = 0; k < m_spinCtrls.Length; k++)
                     {
-                        decimal value = Convert.ToDecimal(oldValue[k]);
-                        m_spinCtrls[k].Value = value;
+                        m_spinCtrls[k].Value = Convert.ToDecimal(oldValue[k]);
                     }
                 }
                 catch (ArgumentOutOfRangeException exc)
@@ -586,8 +584,7 @@ namespace CharGen
 
             // Ability increases are offered only on levels 4, 8, 12 and so on, where the level
             // number is divisible by four.
-            byte allowSkillsInc = (byte)(m_levelNum % 4 == 0 ? 1 : 0);
-            m_dlg.abilityIncCmb.Enabled = (allowSkillsInc != 0);
+            m_dlg.abilityIncCmb.Enabled = (m_levelNum % 4 == 0);
 
             // Update the remaining skill points and other data on each skill control
             for (int i = 0; i < m_spinCtrls.Length; i++)
@@ -635,8 +632,7 @@ namespace CharGen
                     if (m_levelNum > 1)
                         maxTotalIncrease -= m_prev.m_totalSkillIncrease.GetValue(m_skills[i]);
 
-                    decimal MaxValue = Convert.ToDecimal(maxTotalIncrease);
-                    m_spinCtrls[i].Maximum = MaxValue;
+                    m_spinCtrls[i].Maximum = Convert.ToDecimal(maxTotalIncrease);
                 }
             }
         }
@@ -719,11 +715,9 @@ namespace CharGen
                     {
                         m_dlg.featListItemBindingSource.Add(item);
                     }
-                    catch (ArgumentOutOfRangeException e)
+                    catch (ArgumentOutOfRangeException)
                     {
-                        IDisposable d = e as IDisposable;
-                        if (d != null)
-                            d.Dispose();
+                        // A feat the binding source refuses is left out of the list.
                     }
 
                     // Determine if each feat can be added, but don't remove the feat from the list if not, as it might be selected
@@ -1019,8 +1013,7 @@ namespace CharGen
                 // Cap all the spin controls to the value of their current level
                 for (int i = 0; i < m_spinCtrls.Length; ++i)
                 {
-                    decimal MaxValue = m_spinCtrls[i].Value;
-                    m_spinCtrls[i].Maximum = MaxValue;
+                    m_spinCtrls[i].Maximum = m_spinCtrls[i].Value;
                 }
             }
             else if (m_spinControlsCapped)
@@ -1039,13 +1032,10 @@ namespace CharGen
 
                 // Add in the total points of the last level to get a grand total for those levels.
                 if (m_levelNum > 1)
-                    total = (float)(m_prev.m_totalSkillIncrease.GetValue(m_skills[i]));
+                    total = m_prev.m_totalSkillIncrease.GetValue(m_skills[i]);
 
                 // Add in the points allocated to this level's skills
-                {
-                    decimal skillPoints = m_spinCtrls[i].Value;
-                    total += (float)(Convert.ToSingle(skillPoints));
-                }
+                total += Convert.ToSingle(m_spinCtrls[i].Value);
 
 
                 // A skill with no points so far shows N/A unless it needs no investment, in which
@@ -1058,8 +1048,8 @@ namespace CharGen
                     String stat = m_skills[i].m_statName;
                     // The stat modifier is half the stat minus five, truncated toward zero before
                     // the subtraction; e.g. 15 gives 7 - 5 = 2 and 8 gives 4 - 5 = -1.
-                    int statMod = (int)(((float)(m_stats.GetStatValue(stat))) / 2) - 5;
-                    total = (float)(m_featSkillAdj.GetValue(m_skills[i]) + (float)(statMod + total));
+                    int statMod = (int)(m_stats.GetStatValue(stat) / 2) - 5;
+                    total = m_featSkillAdj.GetValue(m_skills[i]) + (statMod + total);
 
                     m_textBoxes[i].Text = Convert.ToString(total);
                 }
@@ -1075,12 +1065,10 @@ namespace CharGen
         public void ResetSkillControls()
         {
             // Return all skill controls to the value they originally held - so any stats that were bought are 'refunded'.
-            int initialValue = 0;
             for (int i = 0; i < m_spinCtrls.Length; ++i)
             {
                 // Every control is set back to zero, which refunds all points spent on this level.
-                decimal val = (decimal)initialValue;
-                m_spinCtrls[i].Value = val;
+                m_spinCtrls[i].Value = 0;
             }
 
             // Update the skill statistics
@@ -1110,16 +1098,14 @@ namespace CharGen
 
                     // Add in the related stat bonus
                     String stat = m_skills[i].m_statName;
-                    int statMod = (int)(((float)(m_stats.GetStatValue(stat))) / 2) - 5;
-                    total = (float)(m_featSkillAdj.GetValue(m_skills[i]) + (float)(statMod + total));
+                    int statMod = (int)(m_stats.GetStatValue(stat) / 2) - 5;
+                    total = m_featSkillAdj.GetValue(m_skills[i]) + (statMod + total);
 
                     output.Append(m_skills[i].GetName());
-                    decimal tmp = 0;
-                    if (m_spinCtrls[i].Value > tmp)
+                    if (m_spinCtrls[i].Value > 0)
                     {
-                        decimal skillPoints = m_spinCtrls[i].Value;
                         // Points put in on this level are shown after a caret, e.g. "Hide^2(=9)".
-                        output.AppendFormat("^{0}", Convert.ToSingle(skillPoints));
+                        output.AppendFormat("^{0}", Convert.ToSingle(m_spinCtrls[i].Value));
                     }
                     output.AppendFormat("(={0}), ", total);
                 }
@@ -1459,13 +1445,12 @@ namespace CharGen
                 ClassData myClass = m_class;
                 if (myClass != null)
                 {
-                    ClassData matchClass = myClass;
                     int classReps = 0;
                     lvl = this;
 
                     while (lvl != null)
                     {
-                        if (lvl.m_class == matchClass)
+                        if (lvl.m_class == myClass)
                             ++classReps;
 
                         lvl = lvl.m_prev;
@@ -1561,12 +1546,11 @@ namespace CharGen
                                 ClassData listClass = list.m_class;
                                 if (listClass != null)
                                 {
-                                    ClassData matchClass = listClass;
                                     int classReps = 0;
                                     LevelInfo levelDat = list;
                                     while (levelDat != null)
                                     {
-                                        if (levelDat.m_class == matchClass)
+                                        if (levelDat.m_class == listClass)
                                             ++classReps;
 
                                         levelDat = levelDat.m_prev;
@@ -1966,8 +1950,7 @@ namespace CharGen
             m_dlg.enhanceRemainText.Text = Convert.ToString((m_maxChosenEnhance - m_chosenEnhance.Count));
 
             // Update the state of the 'carry forward button'
-            bool carryFwd = (m_next != null);
-            m_dlg.carryFwdBtn.Enabled = carryFwd;
+            m_dlg.carryFwdBtn.Enabled = (m_next != null);
         }
 
 
@@ -2102,11 +2085,9 @@ namespace CharGen
                                         // Limits are widened to 0..100 before assigning, so a
                                         // saved value is not rejected by a maximum set for the
                                         // current point budget.
-                                        decimal min = (decimal)MinValue, max = (decimal)MaxValue;
-                                        m_spinCtrls[j].Minimum = min;
-                                        m_spinCtrls[j].Maximum = max;
-                                        decimal value = Convert.ToDecimal(skillLvlUp);
-                                        m_spinCtrls[j].Value = value;
+                                        m_spinCtrls[j].Minimum = MinValue;
+                                        m_spinCtrls[j].Maximum = MaxValue;
+                                        m_spinCtrls[j].Value = Convert.ToDecimal(skillLvlUp);
                                     }
                                 }
                                 SkillControlsChanged();
@@ -2198,14 +2179,12 @@ namespace CharGen
             int i;
             for (i = 0; i < m_spinCtrls.Length; i++)
             {
-                decimal tmp = (decimal)MinValue;
                 // Only skills with points on this level are written, as "Name value;" entries that
                 // LoadLevel splits at the last space.
-                if (m_spinCtrls[i].Value > tmp)
+                if (m_spinCtrls[i].Value > MinValue)
                 {
                     writer.Write(m_skills[i].GetName());
-                    decimal value = m_spinCtrls[i].Value;
-                    writer.Write(String.Format(" {0};", value));
+                    writer.Write(String.Format(" {0};", m_spinCtrls[i].Value));
                 }
             }
             writer.WriteLine();
