@@ -1,4 +1,3 @@
-using CharGen;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using System.Reflection;
-using System.Runtime.InteropServices;
 namespace CharGen;
 
 public class FeatListItem
@@ -17,9 +15,7 @@ public class FeatListItem
 
     public bool canChose
     {
-        [return: MarshalAs(UnmanagedType.U1)]
         get { return _canChose; }
-        [param: MarshalAs(UnmanagedType.U1)]
         set { _canChose = value; }
     }
 
@@ -43,7 +39,6 @@ public class FeatListItem
 
 }
 
-[DefaultMember("Item")]
 public class FeatCollection : BindingList<FeatListItem>
 {
     public FeatCollection() : base()

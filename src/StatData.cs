@@ -175,10 +175,10 @@ namespace CharGen
             {
                 for (i2 = 0; i2 < s_skills[i].m_skilledClassNames.Count; ++i2)
                 {
-                    ClassData Temp = ClassData.FindClassData(s_skills[i].m_skilledClassNames[i2]);
-                    if (Temp != null)
+                    ClassData skilledClass = ClassData.FindClassData(s_skills[i].m_skilledClassNames[i2]);
+                    if (skilledClass != null)
                     {
-                        s_skills[i].m_skilledClasses.Add(Temp);
+                        s_skills[i].m_skilledClasses.Add(skilledClass);
                     }
                 }
 
@@ -231,8 +231,8 @@ namespace CharGen
         /// </summary>
         public float GetIncrement(String className)
         {
-            ClassData ClassTypes = ClassData.FindClassData(className);
-            return m_skilledClasses.Contains(ClassTypes) ? 1.0f : 0.5f;
+            ClassData classData = ClassData.FindClassData(className);
+            return m_skilledClasses.Contains(classData) ? 1.0f : 0.5f;
         }
 
         static List<SkillData> s_skills = new List<SkillData>();
@@ -629,18 +629,18 @@ namespace CharGen
         {
             int i = 0;
 
-            EnhancementData Temp = null;
+            EnhancementData Enhancement = null;
 
             for (; i < s_enhancements.Count; ++i)
             {
                 if (s_enhancements[i].m_name.Equals(name))
                 {
-                    Temp = s_enhancements[i];
+                    Enhancement = s_enhancements[i];
                     break;
                 }
             }
 
-            return Temp;
+            return Enhancement;
         }
 
         public static List<EnhancementData> GetAllEnhancements()
