@@ -629,12 +629,9 @@ namespace CharGen
 							{
 								throw exc;
 							}
-							char[] splitter = new char[1];
-							splitter[0] = ';';
 							// For example, "Stats;STR 8;DEX 10" splits into "Stats", "STR 8" and
 							// "DEX 10". Index 0 is the tag, so the loop starts at 1.
-							string[] statParts = statsLine.Split(splitter);
-							StatData statData = m_firstLevelInfo.Stats();
+							string[] statParts = statsLine.Split(';');
 							for (int i=1; i<statParts.Length; ++i)
 							{
 								string statName = statParts[i].Substring(0,statParts[i].IndexOf(" "));
