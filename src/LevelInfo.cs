@@ -629,10 +629,11 @@ namespace CharGen
                     float maxTotalIncrease = m_maxSkillIncrease.GetValue(m_skills[i]);
 
                     // Adjust for previous total skills, to determine the max increase allowed.
+                    // Earlier ranks at or past this level's cap leave no increase, never a negative one.
                     if (m_levelNum > 1)
                         maxTotalIncrease -= m_prev.m_totalSkillIncrease.GetValue(m_skills[i]);
 
-                    m_spinCtrls[i].Maximum = Convert.ToDecimal(maxTotalIncrease);
+                    m_spinCtrls[i].Maximum = Convert.ToDecimal(Math.Max(0, maxTotalIncrease));
                 }
             }
         }

@@ -182,6 +182,18 @@ namespace CharGen.Tests
         }
 
         [Fact]
+        public void RanksPastANewClassCapLeaveNoNegativeRanks()
+        {
+            MainForm view = App.Character("Elf", "Rogue", 14, 14, 6, 8);
+            App.EditLevel(1, (lvl, dlg) => { dlg.hideSpin.Value = 2; dlg.concentrationSpin.Value = 1; dlg.disableSpin.Value = 3; }, DialogResult.OK);
+            App.AddLevel((lvl, dlg) => dlg.classCmb.SelectedItem = "Fighter");
+
+            // Disable Device is cross-class for a Fighter: level 2's cap of 2.5 ranks is below level 1's 3.
+            Assert.StartsWith("(1 pt left) ", App.Row(view, 2, 6));
+            Assert.Equal(0, App.Dialog(App.Level(2)).disableSpin.Value);
+        }
+
+        [Fact]
         public void AbilityIncreaseCarriesToLaterLevels()
         {
             App.Character("Human", "Fighter", s_fighter);
